@@ -18,8 +18,8 @@ public class BtnLoadsScene : MonoBehaviour
     /// <summary>
     /// Called from a UI button; the named scene must be in the build settings to load.
     /// </summary>
-    public void LoadScene(string scenestring)
+    public void LoadScene(string sceneName)
     {
-        SceneManager.LoadScene(scenestring);    
+        SceneManager.LoadScene(sceneName);    
     }
 }
